@@ -9,8 +9,9 @@ using System.Security;
 namespace IWshRuntimeLibrary
 {
     /// <summary>
-    /// COM interop view of a Windows Script Host shortcut. The GUID and DispIds must match the COM
-    /// interface exactly, or calls bind to the wrong members.
+    /// COM interop view of a Windows Script Host shortcut. The GUID, DispIds and member order must
+    /// match the COM interface exactly, or calls bind to the wrong members; members the installer
+    /// doesn't call are declared only to hold their vtable slots.
     /// </summary>
     [TypeIdentifier]
     [Guid("F935DC23-1CF0-11D0-ADB9-00C04FD58A0B")]
@@ -31,6 +32,8 @@ namespace IWshRuntimeLibrary
             get;
         }
 
+        [DispId(1000)] string Arguments { get; set; }
+
         [DispId(1001)]
         string Description
         {
@@ -45,6 +48,8 @@ namespace IWshRuntimeLibrary
             set;
         }
 
+        [DispId(1002)] string Hotkey { get; set; }
+
         [DispId(1003)]
         string IconLocation
         {
@@ -58,6 +63,8 @@ namespace IWshRuntimeLibrary
             [param: MarshalAs(UnmanagedType.BStr)]
             set;
         }
+
+        [DispId(1004)] string RelativePath { set; }
 
         /// <summary>
         /// Path the shortcut opens; set it before Save.
@@ -75,6 +82,12 @@ namespace IWshRuntimeLibrary
             [param: MarshalAs(UnmanagedType.BStr)]
             set;
         }
+
+        [DispId(1006)] int WindowStyle { get; set; }
+
+        [DispId(1007)] string WorkingDirectory { get; set; }
+
+        [DispId(2000)] void Load(string PathLink);
 
         /// <summary>
         /// Writes the shortcut file to the path in FullName; until then property changes live only

@@ -27,18 +27,19 @@ namespace AgentWebInstaller.Screens
             MainWindow.OBJscreen1 = this;
 
             regOver.Visibility = Visibility.Visible;
-            RegistryKey key = Registry.LocalMachine.OpenSubKey("software\\telmemex\\Agent5");
+            using RegistryKey key = Registry.LocalMachine.OpenSubKey("software\\telmemex\\Agent5");
             // With no existing key there are no settings to overwrite, so the option is hidden and
             // overwrite is forced on.
             if (key == null)
             {
                 regOver.Visibility = Visibility.Collapsed;
                 chb.IsChecked = true;
+                overReg = true;
             }
 
             try
             {
-                RegistryKey rKey = Registry.LocalMachine.OpenSubKey(@"software\TelmeMex\Agent5", true);
+                using RegistryKey rKey = Registry.LocalMachine.OpenSubKey(@"software\TelmeMex\Agent5", true);
                 // GetValue returns null when the value is missing, so ToString throws; the catch
                 // below turns that into keeping the default folder.
                 if (rKey == null || string.IsNullOrEmpty(rKey.GetValue("InstallDir").ToString()))
