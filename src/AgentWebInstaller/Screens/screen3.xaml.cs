@@ -1,9 +1,6 @@
 using System.Diagnostics;
 using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Input;
-using System.Windows.Media.Animation;
-using Hyperlink = System.Windows.Documents.Hyperlink;
 
 
 namespace AgentWebInstaller.Screens
