@@ -79,12 +79,11 @@ namespace AgentWebInstaller.Screens
                 // and enables it. Later picks leave it as is.
                 if (Bbrowse.Opacity == 0)
                 {
-                    var done = Bbrowse.Opacity == 0;
-                    Bbrowse.IsEnabled = done;
+                    Bbrowse.IsEnabled = true;
                     var opac = new DoubleAnimation
                     {
-                        From = done ? 0 : 1,
-                        To = done ? 1 : 0,
+                        From = 0,
+                        To = 1,
                         Duration = new Duration(System.TimeSpan.FromSeconds(.25))
                     };
                     Bbrowse.BeginAnimation(OpacityProperty, opac);

@@ -18,11 +18,9 @@ namespace AgentWebInstaller.Screens
         {
             set
             {
-                message.Content = value.ToString();
+                message.Content = value;
                 startBttn.Content = "Finish";
-                {
-                    infoLabelUri.Visibility = alert.Visibility = Visibility.Visible;
-                }
+                infoLabelUri.Visibility = alert.Visibility = Visibility.Visible;
             }
         }
 
@@ -62,7 +60,7 @@ namespace AgentWebInstaller.Screens
         {
             // Opens the link in the shell's default handler; Handled stops WPF from navigating
             // itself.
-            System.Diagnostics.Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri));
+            Process.Start(new ProcessStartInfo(e.Uri.AbsoluteUri));
             e.Handled = true;
         }
     }
